@@ -523,11 +523,11 @@ namespace program
                 // only when the demo settings replaced the sender.
                 if (txtemail.Text == "")
                 {
-                    emailDemo f = new emailDemo();
-                    f.ShowDialog();
-                    if (f.ok)
+                    emailDemo fDemo = new emailDemo();
+                    fDemo.ShowDialog();
+                    if (fDemo.ok)
                     {
-                        txtemail.Text = f.textBox1.Text.Trim();
+                        txtemail.Text = fDemo.textBox1.Text.Trim();
                         message.To.Add(txtemail.Text.Replace(" ", ""));
                     }
                     else

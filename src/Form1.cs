@@ -195,6 +195,52 @@ public partial class Form1 : Form
     }
 
     /// <summary>
+    /// Puts every saved setting back into its control (the mirror of buttonZapisz_Click_1), then
+    /// loads the template combos and the lists. Without a database the settings tab is shown.
+    /// </summary>
+    private void Form1_Load(object sender, System.EventArgs e)
+    {
+        txtUser.Text = program.Properties.Settings.Default.User;
+        txtPassword.Text = program.Properties.Settings.Default.Password;
+        txtserver1.Text = program.Properties.Settings.Default.server1;
+        checkBox1.Checked = program.Properties.Settings.Default.Autoryzacja;
+        txtbaza.Text = program.Properties.Settings.Default.baza;
+        txtserwer.Text = program.Properties.Settings.Default.user2;
+        txtlogin.Text = program.Properties.Settings.Default.password2;
+        txtemail.Text = program.Properties.Settings.Default.server2;
+        checkedwymaga.Checked = program.Properties.Settings.Default.autoryzacja2;
+        txthaslo.Text = program.Properties.Settings.Default.baza2;
+        txtport.Text = program.Properties.Settings.Default.server3;
+        checkssl.Checked = program.Properties.Settings.Default.autoryzacja3;
+        chKopiaWiadomosci.Checked = program.Properties.Settings.Default.kopiaWiadomosci;
+        textLoginSMS.Text = program.Properties.Settings.Default.loginSMS;
+        textHasloSMS.Text = program.Properties.Settings.Default.hasloSMS;
+        textTelSMS.Text = program.Properties.Settings.Default.telSMS;
+        chSkype.Checked = program.Properties.Settings.Default.skype;
+        cbWspolpraca.Text = program.Properties.Settings.Default.wspolpraca;
+        textIdWiadomosci.Text = program.Properties.Settings.Default.idWiadomosci;
+        licencja.Text = program.Properties.Settings.Default.licencja_s;
+        liczbadni.Value = program.Properties.Settings.Default.liczbadni_s;
+        liczbadniDo.Value = program.Properties.Settings.Default.liczbadni_sDo;
+        chKFS.Checked = program.Properties.Settings.Default.odejmujKFS;
+        try
+        {
+            szablony();
+        }
+        catch (System.Exception ex)
+        {
+            MessageBox.Show("Błąd połączenia ..." + ex.Message, "Błąd w ustawieniach");
+            tabControl1.SelectedTab = tabPage3;
+            uruchamiam = false;
+            return;
+        }
+        btLista_Click(null, null);
+        wiadomosci(WiadomosciFiltr);
+        wiadomosciSMS(WiadomosciFiltrSMS);
+        uruchamiam = false;
+    }
+
+    /// <summary>
     /// Shows the form again but leaves it minimized rather than restoring it to normal size.
     /// </summary>
     private void RestoreApplication()

@@ -563,7 +563,7 @@ namespace program
                     }
                 }
                 dgvNaglowki.Columns["id"].Visible = false;
-                dgvNaglowki.Columns["miasto"].Visible = false;
+                dgvNaglowki.Columns["Miasto"].Visible = false;
                 dgvNaglowki.Columns["ulica"].Visible = false;
                     
                 dgvNaglowki.Columns["Wybrane"].Width = 25;

@@ -119,12 +119,12 @@ namespace program
                 }
                 // These column names must exist in whatever query ran, including the template
                 // ones. Otherwise the lookup throws and the catch shows its message.
-                dgvPozycje.Columns["nzf_typ"].Visible = false;
+                dgvPozycje.Columns["nzf_Typ"].Visible = false;
                 dgvPozycje.Columns["Nazwa"].Visible = false;
                 dgvPozycje.Columns["NIP"].Visible = false;
 
 
-                dgvPozycje.Columns["telefon"].Visible = false;
+                dgvPozycje.Columns["Telefon"].Visible = false;
                 dgvPozycje.Columns["email"].Visible = false;
 
 

@@ -261,8 +261,8 @@ namespace program
                     da.SelectCommand.CommandTimeout = 0;
                     da.Fill(dt);
                     dgvKontrahenci.DataSource = dt;
-                    dgvKontrahenci.Columns["id"].Visible = false;
-                    dgvKontrahenci.Columns["adr_id"].Visible = false;
+                    dgvKontrahenci.Columns[dt.Columns["id"].ColumnName].Visible = false;
+                    dgvKontrahenci.Columns[dt.Columns["adr_id"].ColumnName].Visible = false;
                     dgvKontrahenci.Columns["Wybrane"].Width = 25;
                 }
 

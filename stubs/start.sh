@@ -16,7 +16,7 @@ if [ "$1" = stop ]; then
     rm -f $run/pids
     exit 0
 fi
-mkdir -p $run/mail
+mkdir -p $run/mail/tmp $run/mail/new $run/mail/cur
 dotnet build stubs/SqlServer -o $run/SqlServer -nologo -v q >/dev/null
 dotnet $run/SqlServer/SqlServer.dll --port 1433 --user sa --password haslo --data $run/data --db ksiegowosc > $run/sqlserver.log 2>&1 &
 echo $! >> $run/pids

@@ -564,9 +564,10 @@ class Pisz
 
     static DateTime? Data(object v)
     {
+        // datetime has NUMERIC affinity in SQLite: a 'yyyyMMdd' text comes back as an integer
+        if (v is long l) v = l.ToString();
         if (v is string s && DateTime.TryParseExact(s.Trim(), new[] { "yyyyMMdd", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd", "yyyy-MM-dd HH:mm:ss.fff", "yyyy-MM-ddTHH:mm:ss" },
             System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateTime d)) return d;
-        if (v is double jd) return new DateTime(1970, 1, 1).AddDays(jd - 2440587.5);
         return null;
     }
 }

@@ -102,4 +102,4 @@ INSERT INTO nex_email_szablony (sz_id, sz_status, sz_typ, sz_priorytet, sz_dni, 
  (2, 1, 'E', 2, 31, 9999, 'Wezwanie', 'Wezwanie do zapłaty', '<p>{Platnik}, {Ulica}, {Miasto}</p><p>Wzywamy do zapłaty za dokumenty:</p>{TabelaDokumentow}<p>Razem: {WartoscRazem} zł</p><p>Wezwanie nr {Nr} z dnia {DataWystawienia}</p>', '', '', '', ''),
  (3, 1, 'E', 5, 60, 9999, 'Ostateczne wezwanie', 'Ostateczne wezwanie do zapłaty', '<p>{Platnik}</p><p>Ostatecznie wzywamy do zapłaty {WartoscRazem} zł:</p>{TabelaDokumentow}<p>Nr {Nr}, {DataWystawienia}</p>', '', '', '', ''),
  (4, 0, 'E', 9, 0, 9999, 'Nieaktywny', 'Szablon nieaktywny', '<p>{Platnik}</p>', '', '', '', ''),
- (5, 1, 'S', 1, 0, 9999, 'SMS przypomnienie', 'SMS', '{Platnik}: prosimy o zaplate {WartoscRazem} zl. Wezwanie nr {Nr} z {DataWystawienia}, {Miasto}', '', '', '', '');
+ (5, 1, 'S', 1, 0, 9999, 'SMS przypomnienie', 'SMS', '{Platnik}: prosimy o zapłatę {WartoscRazem} zł. Wezwanie nr {Nr} z {DataWystawienia}, {Miasto}', '', '', '', '');

@@ -159,7 +159,7 @@ static class Tlumacz
     }
 }
 
-enum Typ { Bit, BigInt, Float, Money, DateTime, NVarChar }
+enum Typ { Bit, Int, BigInt, Float, Money, DateTime, NVarChar }
 
 class Sesja
 {
@@ -442,14 +442,16 @@ class Sesja
         if (t != deklaracja || t == "")
         {
             var klasy = wartosci.Where(x => x != null && x != DBNull.Value).Select(x => x.GetType()).Distinct().ToList();
-            if (klasy.Count > 0 && klasy.All(k => k == typeof(long))) return Typ.BigInt;
+            if (klasy.Count > 0 && klasy.All(k => k == typeof(long)))
+                return wartosci.All(x => !(x is long l) || (l >= int.MinValue && l <= int.MaxValue)) ? Typ.Int : Typ.BigInt;
             if (klasy.Count > 0 && klasy.All(k => k == typeof(long) || k == typeof(double))) return Typ.Float;
             return Typ.NVarChar;
         }
         if (t.Contains("bit")) return Typ.Bit;
         if (t.Contains("date")) return Typ.DateTime;
         if (t.Contains("money")) return Typ.Money;
-        if (t.Contains("int") || t.Contains("numeric") || t.Contains("decimal")) return Typ.BigInt;
+        if (t.Contains("bigint") || t.Contains("numeric") || t.Contains("decimal")) return Typ.BigInt;
+        if (t.Contains("int")) return Typ.Int;
         if (t.Contains("float") || t.Contains("real")) return Typ.Float;
         return Typ.NVarChar;
     }
@@ -505,6 +507,7 @@ class Pisz
             switch (typy[i])
             {
                 case Typ.Bit: B(0x68); B(1); break;
+                case Typ.Int: B(0x26); B(4); break;
                 case Typ.BigInt: B(0x26); B(8); break;
                 case Typ.Float: B(0x6D); B(8); break;
                 case Typ.Money: B(0x6E); B(8); break;
@@ -528,9 +531,12 @@ class Pisz
                     string s = Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture).ToLowerInvariant();
                     B(1); B((byte)(s == "true" || (double.TryParse(s, System.Globalization.CultureInfo.InvariantCulture, out double x) && x != 0) ? 1 : 0));
                     break;
+                case Typ.Int:
                 case Typ.BigInt:
                     if (v == null) { B(0); break; }
-                    B(8); Bajty(BitConverter.GetBytes(v is string t1 ? (long.TryParse(t1, out long l) ? l : 0) : Convert.ToInt64(v)));
+                    long l = v is string t1 ? (long.TryParse(t1, out long n) ? n : 0) : Convert.ToInt64(v);
+                    if (typy[i] == Typ.Int) { B(4); Int((int)l); }
+                    else { B(8); Bajty(BitConverter.GetBytes(l)); }
                     break;
                 case Typ.Float:
                     if (v == null) { B(0); break; }

@@ -117,7 +117,7 @@ namespace program.Tests
 
                 Program1.Sql("delete from nex_email_wiadomosci");
                 var cb = p.Pole<ComboBox>("cbSzablony");
-                cb.SelectedValue = 1L;
+                cb.SelectedValue = 1;
                 p.Zaznacz("dgvNaglowki", r => r.Cells["Symbol"].Value.ToString() == "GAMMA");
                 p.Klik("button1");
                 Assert.Equal("Przypomnienie o płatności", Program1.Tabela("select wia_temat from nex_email_wiadomosci").Rows[0][0]);
@@ -149,7 +149,7 @@ namespace program.Tests
                     r => Assert.Equal(new object[] { brak, brak }, r.ItemArray));
                 p.Klik("btWyslij");
                 p.Klik("btWyslijSMS");
-                Assert.Equal(new object[] { "N", 0L, "N", 0L }, Program1.Tabela("select wia_status, wia_IloscProb from nex_email_wiadomosci").Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
+                Assert.Equal(new object[] { "N", 0, "N", 0 }, Program1.Tabela("select wia_status, wia_IloscProb from nex_email_wiadomosci").Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
                 Assert.Empty(p.Komunikaty);
             }
         }

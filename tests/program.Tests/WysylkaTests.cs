@@ -54,8 +54,8 @@ namespace program.Tests
                 Assert.Contains("Wysłano: 1 z 3", p.Komunikaty);
                 Assert.Contains("Wysłano: 2 z 3", p.Komunikaty);
                 var w = Program1.Tabela("select wia_nazwa, wia_status, wia_IloscProb, wia_dataWyslania from nex_email_wiadomosci order by wia_nazwa");
-                Assert.Equal(new object[] { "W", 1L, DateTime.Today }, w.Rows[0].ItemArray.Skip(1));
-                Assert.Equal(new object[] { "Beta S.A.", "N", 0L, DBNull.Value }, w.Rows[1].ItemArray);
+                Assert.Equal(new object[] { "W", 1, DateTime.Today }, w.Rows[0].ItemArray.Skip(1));
+                Assert.Equal(new object[] { "Beta S.A.", "N", 0, DBNull.Value }, w.Rows[1].ItemArray);
                 Assert.Equal("W", w.Rows[2]["wia_status"]);
                 Assert.Equal(new[] { "Beta S.A." }, Program1.Kolumna(p.Pole<DataGridView>("dgvWiadomosci"), "Nazwa"));
             }
@@ -71,7 +71,7 @@ namespace program.Tests
                 p.Pole<TextBox>("txtport").Text = "2526";
                 p.Klik("btWyslij");
                 Assert.StartsWith("Najczęstrzym błędem jest nr portu", p.Komunikaty.Last());
-                Assert.Equal(new object[] { "N", 1L }, Program1.Tabela("select wia_status, wia_IloscProb from nex_email_wiadomosci").Rows[0].ItemArray);
+                Assert.Equal(new object[] { "N", 1 }, Program1.Tabela("select wia_status, wia_IloscProb from nex_email_wiadomosci").Rows[0].ItemArray);
 
                 p.Pole<TextBox>("txtport").Text = "2525";
                 p.Pole<CheckBox>("checktest").Checked = true;
@@ -81,7 +81,7 @@ namespace program.Tests
                 Assert.Single(poczta);
                 Assert.DoesNotContain("biuro@alfa.example", poczta[0]);
                 Assert.Contains("Alfa Sp. z o.o.", Tresc(poczta[0]));
-                Assert.Equal(new object[] { "W", 2L }, Program1.Tabela("select wia_status, wia_IloscProb from nex_email_wiadomosci").Rows[0].ItemArray);
+                Assert.Equal(new object[] { "W", 2 }, Program1.Tabela("select wia_status, wia_IloscProb from nex_email_wiadomosci").Rows[0].ItemArray);
             }
         }
 
@@ -128,7 +128,7 @@ namespace program.Tests
                 Assert.Empty(sms);
                 Assert.StartsWith("Uwaga niski stan SMS!!!\r\nPozostało : 1 Pojedynczych SMS", p.Komunikaty[0]);
                 Assert.StartsWith("Stan konta za mały do wysłania SMS", p.Komunikaty[1]);
-                Assert.Equal(new object[] { "N", 0L }, Program1.Tabela("select wia_status, wia_IloscProb from nex_email_wiadomosci").Rows[0].ItemArray);
+                Assert.Equal(new object[] { "N", 0 }, Program1.Tabela("select wia_status, wia_IloscProb from nex_email_wiadomosci").Rows[0].ItemArray);
             }
         }
 

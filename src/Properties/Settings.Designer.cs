@@ -358,15 +358,12 @@ namespace program.Properties {
             }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("https://api.smsapi.pl/")]
         public string smsApiUrl {
             get {
                 return ((string)(this["smsApiUrl"]));
-            }
-            set {
-                this["smsApiUrl"] = value;
             }
         }
     }

@@ -33,7 +33,7 @@ namespace program.Tests
             u.server1 = "127.0.0.1"; u.baza = "ksiegowosc"; u.User = "sa"; u.Password = "haslo"; u.Autoryzacja = false;
             u.user2 = "127.0.0.1"; u.server3 = "2525"; u.server2 = "windykacja@firma.example"; u.password2 = ""; u.baza2 = "";
             u.autoryzacja2 = false; u.autoryzacja3 = false; u.kopiaWiadomosci = false;
-            u.loginSMS = "demo"; u.hasloSMS = "demo123"; u.telSMS = "48500000000"; u.smsApiUrl = "http://127.0.0.1:8089/";
+            u.loginSMS = "demo"; u.hasloSMS = "demo123"; u.telSMS = "48500000000"; u["smsApiUrl"] = "http://127.0.0.1:8089/";
             u.wspolpraca = "Subiekt GT"; u.idWiadomosci = ""; u.skype = false; u.odejmujKFS = false; u.WfMagFirma = 1;
             u.liczbadni_s = 0; u.liczbadni_sDo = 9999; u.licencja_s = "";
             u.TabelaNaglowki = ""; u.TabelaDokumenty = ""; u.TabelaWiadomosci = ""; u.TabelaWiadomosciSMS = "";

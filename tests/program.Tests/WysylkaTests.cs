@@ -43,7 +43,10 @@ namespace program.Tests
             {
                 p.Zaznacz("dgvNaglowki", r => "ALFA BETA LIPA".Contains(r.Cells["Symbol"].Value.ToString()));
                 p.Klik("button1");
+                var postep = new System.Collections.Generic.List<string>();
+                p.Odpowiedzi["postep"] = f => { postep.Add(((postep)f).lb1.Text + " z " + ((postep)f).lb2.Text); f.Close(); };
                 var poczta = NowaPoczta(() => p.Klik("btWyslij"));
+                Assert.Equal(new[] { "1 z 3", "2 z 3" }, postep);
                 Assert.Equal(2, poczta.Length);
                 var alfa = poczta.Single(m => m.Contains("To: biuro@alfa.example"));
                 Assert.Contains("Subject: =?utf-8?", alfa);

@@ -226,17 +226,15 @@ public partial class Form1 : Form
         try
         {
             szablony();
+            btLista_Click(null, null);
+            wiadomosci(WiadomosciFiltr);
+            wiadomosciSMS(WiadomosciFiltrSMS);
         }
         catch (System.Exception ex)
         {
             MessageBox.Show("Błąd połączenia ..." + ex.Message, "Błąd w ustawieniach");
             tabControl1.SelectedTab = tabPage3;
-            uruchamiam = false;
-            return;
         }
-        btLista_Click(null, null);
-        wiadomosci(WiadomosciFiltr);
-        wiadomosciSMS(WiadomosciFiltrSMS);
         uruchamiam = false;
     }
 

@@ -181,23 +181,23 @@ namespace program
                 // chosen.
                 if (this.txtbaza.Text != "")
                 {
-                    return string.Format("Integrated Security=SSPI;Persist Security Info=False;Data Source={0};Initial Catalog={1};" + "Connect Timeout=22", this.txtserver1.Text, this.txtbaza.Text);
+                    return new SqlConnectionStringBuilder { IntegratedSecurity = true, PersistSecurityInfo = false, DataSource = this.txtserver1.Text, InitialCatalog = this.txtbaza.Text, ConnectTimeout = 22 }.ConnectionString;
 
                 }
                 else
                 {
-                    return string.Format("Integrated Security=SSPI;Persist Security Info=False;Data Source={0};" + "Connect Timeout=22", this.txtserver1.Text);
+                    return new SqlConnectionStringBuilder { IntegratedSecurity = true, PersistSecurityInfo = false, DataSource = this.txtserver1.Text, ConnectTimeout = 22 }.ConnectionString;
                 }
             }
             else
             {
                 if (this.txtbaza.Text != "")
                 {
-                    return string.Format("Persist Security Info=True;User ID={0};Password={1};Data Source={2};Initial Catalog={3};" + "Connect Timeout=22", this.txtUser.Text, this.txtPassword.Text, this.txtserver1.Text, this.txtbaza.Text);
+                    return new SqlConnectionStringBuilder { PersistSecurityInfo = true, UserID = this.txtUser.Text, Password = this.txtPassword.Text, DataSource = this.txtserver1.Text, InitialCatalog = this.txtbaza.Text, ConnectTimeout = 22 }.ConnectionString;
                 }
                 else
                 {
-                    return string.Format("Persist Security Info=True;User ID={0};Password={1};Data Source={2};" + "Connect Timeout=22", this.txtUser.Text, this.txtPassword.Text, this.txtserver1.Text);
+                    return new SqlConnectionStringBuilder { PersistSecurityInfo = true, UserID = this.txtUser.Text, Password = this.txtPassword.Text, DataSource = this.txtserver1.Text, ConnectTimeout = 22 }.ConnectionString;
 
                 }
             }

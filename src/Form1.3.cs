@@ -100,6 +100,7 @@ namespace program
               
 
                 var kom = sql;
+                using (polacz)
                 using (SqlDataAdapter da = new SqlDataAdapter(sql.ToString(), polacz))
                 {
                     DataTable tabela = new DataTable();
@@ -140,6 +141,7 @@ namespace program
             }
             catch (Exception ex)
             {
+               dgvPozycje.DataSource = null;
                MessageBox.Show(ex.Message);
             }
     }
@@ -231,8 +233,6 @@ namespace program
         {
             SqlConnection polacz = new SqlConnection(ZrobTestConnString());
 
-            polacz.Open();
-
 
             DateTime teraz = System.DateTime.Now;
             string dataWys = teraz.ToString("yyyyMMdd");
@@ -263,6 +263,11 @@ namespace program
             if(!tabelaDokumentowRecznie)
             {
             dgvNaglowki_CellClick(dgvNaglowki, new DataGridViewCellEventArgs(0, r.Index));
+            }
+            // A failed load has cleared the positions grid: no reminder is stored without them.
+            if (dgvPozycje.DataSource == null)
+            {
+                return;
             }
 
             dgvPozycje.Refresh();
@@ -339,15 +344,11 @@ namespace program
             my.Parameters.AddWithValue("@dozaplaty", suma);
             // A null setting is sent as an empty string.
             my.Parameters.AddWithValue("@idWiadomosci", (object)Properties.Settings.Default.idWiadomosci ?? "");
-            my.ExecuteNonQuery();
-           
-
-          
-
-
-
-
-            polacz.Close();
+            using (polacz)
+            {
+                polacz.Open();
+                my.ExecuteNonQuery();
+            }
         }
       
       
@@ -584,7 +585,11 @@ namespace program
                 smtp.Timeout = 999999999;
 
                 
-                smtp.Send(message);
+                using (message)
+                using (smtp)
+                {
+                    smtp.Send(message);
+                }
                 // wyslano is a by-value copy, so the caller's counter is advanced separately after
                 // each call.
                 wyslano++;
@@ -604,8 +609,13 @@ namespace program
                 }
 
                 // Status 'W', the send date and the attempt count are written only after smtp.Send
-                // returns. The catch path only adds an attempt, so a failed message keeps status
-                // 'N' and stays in the "nowe" list.
+                // returns, and not for a test send, which reached the sender only. The catch path
+                // only adds an attempt, so a failed message keeps status 'N' and stays in the
+                // "nowe" list.
+                if (checktest.Checked)
+                {
+                    return;
+                }
                 SqlConnection polacz = new SqlConnection(ZrobTestConnString());
                 polacz.Open();
 

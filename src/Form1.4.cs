@@ -53,8 +53,8 @@ namespace program
             // removed before the number goes to the gateway. The same cleanup is applied to the
             // test number below.
             string phone = r.Cells["telefon"].Value.ToString().Replace("-", "").Replace(" ", "").Replace("​", "").Replace("(", "").Replace(")", ""); ;
-            // In test mode every reminder goes to the single number in textTelSMS, but the
-            // database row is still marked as sent afterwards.
+            // In test mode every reminder goes to the single number in textTelSMS, and the
+            // database row stays unsent.
             if (chTestSMS.Checked)
             {
                 phone = textTelSMS.Text.Trim().Replace("-", "").Replace(" ", "").Replace("​", "").Replace("(", "").Replace(")", ""); ;
@@ -130,8 +130,10 @@ namespace program
                     {
                         frmpostep.ShowDialog();
                     }
-
-
+                    if (chTestSMS.Checked)
+                    {
+                        return;
+                    }
 
                     SqlConnection dbo2 = new SqlConnection(ZrobTestConnString());
                     dbo2.Open();
@@ -626,8 +628,8 @@ namespace program
 
         private void cbWspolpraca_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The empty catch hides connection and query errors; the company list then just stays
-            // empty or unchanged.
+            // Connection and query errors are shown; the company list then stays empty or
+            // unchanged.
             try { 
             cbFirmaWfmag.Enabled = true;
             if (cbWspolpraca.Text == "WF-MAG")
@@ -638,6 +640,7 @@ namespace program
 
 
 
+                    using (dbc)
                     using (SqlDataAdapter da5 = new SqlDataAdapter("SELECT ID_FIRMY id,NAZWA nazwa FROM FIRMA  ", dbc))
                     {
                         DataTable dtb = new DataTable();
@@ -660,9 +663,9 @@ namespace program
                 cbFirmaWfmag.Enabled = false;
             }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -239,12 +239,12 @@ public partial class Form1 : Form
     }
 
     /// <summary>
-    /// Shows the form again but leaves it minimized rather than restoring it to normal size.
+    /// Shows the form again and restores it to normal size.
     /// </summary>
     private void RestoreApplication()
     {
         this.Show();
-        base.WindowState = FormWindowState.Minimized;
+        base.WindowState = FormWindowState.Normal;
     }
     }
 }

@@ -42,6 +42,7 @@ namespace program
                                           " FROM nex_email_szablony where sz_id=@id";
                 SqlConnection conn = new SqlConnection(polacz);
                 conn.Open();
+                using (conn)
                 using (SqlDataAdapter adapter = new SqlDataAdapter(cmd.ToString(), conn))
                 {
                     DataTable dt = new DataTable();
@@ -49,14 +50,14 @@ namespace program
                     adapter.SelectCommand.CommandTimeout = 0;
                     adapter.SelectCommand.Parameters.AddWithValue("@id", id);
                     adapter.Fill(dt);
-                    // Rows[0] throws when no template has this id; the empty catch then leaves the
-                    // browser showing its previous content.
+                    // Rows[0] throws when no template has this id; the catch then shows the error and
+                    // the browser keeps its previous content.
                     webBrowser1.DocumentText = dt.Rows[0]["sz_wiadomosc"].ToString();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                MessageBox.Show(ex.Message);
             }
 
         }
@@ -163,7 +164,6 @@ namespace program
         private void dodajWiadomosc(DataGridViewRow r,string rodzaj)
         {   
             SqlConnection conProg = new SqlConnection(polacz);
-            conProg.Open();
 
             DateTime dt = DateTime.Now;
             // The creation date is stored as eight digits: year, month, then day.
@@ -212,8 +212,11 @@ namespace program
             // A null setting is replaced by an empty string, because AddWithValue with a null
             // value sends no value at all.
             Zap.Parameters.AddWithValue("@idWiadomosci", program.Properties.Settings.Default.idWiadomosci ?? "");
-            Zap.ExecuteNonQuery();
-            conProg.Close();
+            using (conProg)
+            {
+                conProg.Open();
+                Zap.ExecuteNonQuery();
+            }
             this.Close();          
         }
 

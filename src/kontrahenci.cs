@@ -39,9 +39,10 @@ namespace program
                 }
                 if (program.Properties.Settings.Default.wspolpraca == "WF-MAG")
                 {
-                    // WF-MAG offers only "(Dowolna)" and limits groups to company 1.
-                    da.SelectCommand.CommandText = "select 0 id, '  (Dowolna)' nazwa union all select ID_GRUPY id, NAZWA nazwa from [GRUPA_KONTRAHENTA] where ID_FIRMY=1 order by nazwa";
+                    // WF-MAG offers only "(Dowolna)" and limits groups to the chosen company.
+                    da.SelectCommand.CommandText = "select 0 id, '  (Dowolna)' nazwa union all select ID_GRUPY id, NAZWA nazwa from [GRUPA_KONTRAHENTA] where ID_FIRMY=@firma order by nazwa";
                 }
+                da.SelectCommand.Parameters.AddWithValue("@firma", program.Properties.Settings.Default.WfMagFirma);
                 DataTable dt = new DataTable();
                 // Zero means no command timeout, so a slow database blocks the window instead of
                 // failing.
@@ -64,8 +65,9 @@ namespace program
                     // WF-MAG has no features, so this combo filters by classification instead and
                     // the label is renamed.
                     label3.Text = "Klasyfikacja:";
-                    da.SelectCommand.CommandText = "select 0 id, '  (Dowolna)' nazwa union all select ID_KLASYFIKACJI id, NAZWA nazwa from [KLASYFIKACJA_KONTRAHENTA] where ID_FIRMY=1  order by nazwa";
+                    da.SelectCommand.CommandText = "select 0 id, '  (Dowolna)' nazwa union all select ID_KLASYFIKACJI id, NAZWA nazwa from [KLASYFIKACJA_KONTRAHENTA] where ID_FIRMY=@firma  order by nazwa";
                 }
+                da.SelectCommand.Parameters.AddWithValue("@firma", program.Properties.Settings.Default.WfMagFirma);
 
                 DataTable dt = new DataTable();
                 da.SelectCommand.CommandTimeout = 0;

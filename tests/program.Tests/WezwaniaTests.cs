@@ -101,6 +101,20 @@ namespace program.Tests
                 Assert.DoesNotContain("FS 2/2026", (string)w[0]);
                 Assert.Equal(1230.50m.ToString("n2"), w[1]);
                 Assert.False(p.Pole<bool>("tabelaDokumentowRecznie"));
+
+                // documents that fail to load give no reminder made of the previous debtor's ones
+                Program1.Sql("ALTER TABLE nz__Finanse RENAME TO nz__Finanse_x");
+                p.Komunikaty.Clear();
+                try
+                {
+                    Dwuklik(p, "BETA", "btEmail");
+                }
+                finally
+                {
+                    Program1.Sql("ALTER TABLE nz__Finanse_x RENAME TO nz__Finanse");
+                }
+                Assert.Equal(2, p.Komunikaty.Count);
+                Assert.Empty(Program1.Tabela("select * from nex_email_wiadomosci where wia_nazwa = 'Beta S.A.'").Rows);
             }
         }
 

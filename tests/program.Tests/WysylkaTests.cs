@@ -84,7 +84,7 @@ namespace program.Tests
                 Assert.Single(poczta);
                 Assert.DoesNotContain("biuro@alfa.example", poczta[0]);
                 Assert.Contains("Alfa Sp. z o.o.", Tresc(poczta[0]));
-                Assert.Equal(new object[] { "W", 2 }, Program1.Tabela("select wia_status, wia_IloscProb from nex_email_wiadomosci").Rows[0].ItemArray);
+                Assert.Equal(new object[] { "N", 1 }, Program1.Tabela("select wia_status, wia_IloscProb from nex_email_wiadomosci").Rows[0].ItemArray);
             }
         }
 
@@ -106,6 +106,11 @@ namespace program.Tests
             {
                 p.Zaznacz("dgvNaglowki", r => "ALFA GAMMA".Contains(r.Cells["Symbol"].Value.ToString()));
                 p.Klik("btUtworzSMSzaznaczone");
+                p.Pole<TextBox>("textTelSMS").Text = "48500000000";
+                p.Pole<CheckBox>("chTestSMS").Checked = true;
+                Assert.Contains("\"to\": \"48500000000\"", NoweSms(() => p.Klik("btWyslijSMS")).Single());
+                Assert.Equal(new object[] { "N", "N" }, Program1.Tabela("select wia_status from nex_email_wiadomosci").Rows.Cast<System.Data.DataRow>().Select(x => x[0]));
+                p.Pole<CheckBox>("chTestSMS").Checked = false;
                 var sms = NoweSms(() => p.Klik("btWyslijSMS"));
                 Assert.Single(sms);
                 Assert.Contains("\"to\": \"500100200\"", sms[0]);

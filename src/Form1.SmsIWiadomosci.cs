@@ -19,8 +19,8 @@ namespace program
             // Placeholders are filled by plain string replacement. {TabelaDokumentow} is not
             // replaced here, unlike in the preview, so it reaches the SMS unchanged.
             string temat = r.Cells["temat"].Value.ToString();
-            // Each Value.ToString() throws if the cell is DBNull-free but null, so a row missing
-            // any of these columns ends the whole send loop.
+            // A row missing any of these columns throws here, outside the try below, and ends the
+            // whole send loop.
             string message = r.Cells["wia_wiadomosc"].Value.ToString().
                 Replace("{WartoscRazem}", r.Cells["Do zapłaty"].Value.ToString()).
                 Replace("{Nr}", r.Cells["wia_id"].Value.ToString()).
@@ -52,12 +52,12 @@ namespace program
             // Dashes, spaces, parentheses and one invisible character (the third Replace) are
             // removed before the number goes to the gateway. The same cleanup is applied to the
             // test number below.
-            string phone = r.Cells["telefon"].Value.ToString().Replace("-", "").Replace(" ", "").Replace("​", "").Replace("(", "").Replace(")", ""); ;
+            string phone = r.Cells["telefon"].Value.ToString().Replace("-", "").Replace(" ", "").Replace("​", "").Replace("(", "").Replace(")", "");
             // In test mode every reminder goes to the single number in textTelSMS, and the
             // database row stays unsent.
             if (chTestSMS.Checked)
             {
-                phone = textTelSMS.Text.Trim().Replace("-", "").Replace(" ", "").Replace("​", "").Replace("(", "").Replace(")", ""); ;
+                phone = textTelSMS.Text.Trim().Replace("-", "").Replace(" ", "").Replace("​", "").Replace("(", "").Replace(")", "");
             }
 
             var smsItem = new SMSItem
@@ -65,17 +65,17 @@ namespace program
                 Message = message,   // treść wiadomości
                 Phone = phone    // numery odbiorców
             };
-            // RetrieveLength is called three times on the same text here and below; the value is
-            // cast to Int16 and used as the number of SMS parts this message costs.
-            if (Convert.ToInt16(_client.RetrieveLength(smsItem.Message.ToString())) > 3)
+            // RetrieveLength is called three times on the same text here and below; its value is
+            // the number of SMS parts this message costs.
+            if (_client.RetrieveLength(smsItem.Message) > 3)
             {
-                MessageBox.Show("Uwaga długość wiadomości wygenerowałaby " + Convert.ToInt16(_client.RetrieveLength(smsItem.Message.ToString())) + " SMS,\r\n\r\n max długość może generować 3 sms proszę skrócić długość wiadomości i/lub pozbawiśc go polskich znaków\r\npolskie znaki generują dłuższe wiadomości\r\nwięcej info w zakładce Aktualności/Pakiety SMS lub na www.shop.example zakładka Pakiety SMS\r\n\r\n");
+                MessageBox.Show("Uwaga długość wiadomości wygenerowałaby " + _client.RetrieveLength(smsItem.Message) + " SMS,\r\n\r\n max długość może generować 3 sms proszę skrócić długość wiadomości i/lub pozbawiśc go polskich znaków\r\npolskie znaki generują dłuższe wiadomości\r\nwięcej info w zakładce Aktualności/Pakiety SMS lub na www.shop.example zakładka Pakiety SMS\r\n\r\n");
             }
 
             // Credits are compared with the part count, so a 3-part message needs at least 3
             // credits. When GetCredits returns -1 this check is also true, so nothing is sent and
             // no attempt is recorded.
-            if (credits < (Convert.ToInt16(_client.RetrieveLength(smsItem.Message.ToString()))))
+            if (credits < _client.RetrieveLength(smsItem.Message))
             {
                 MessageBox.Show("Stan konta za mały do wysłania SMS\r\nZapraszamy na www.shop.example menu Pakiety SMS\r\nlub tel.: 000 000 000", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -139,14 +139,14 @@ namespace program
                     dbo2.Open();
                     DateTime localDate = DateTime.Now;
                     // The send date is written as a yyyyMMdd string, for example 20240131.
-                    var year = localDate.ToString("yyyyMMdd");
+                    var dataWys = localDate.ToString("yyyyMMdd");
                     // Status "W" marks a message as sent; the same statement also counts this as
                     // one more attempt.
                     string newstatus = "W";
                     string sql2 = "  update  [nex_email_wiadomosci] set   [wia_status] =@status,[wia_dataWyslania]=@data,[wia_IloscProb] = [wia_IloscProb]+1 where wia_id=@id";
                     SqlCommand command2 = new SqlCommand(sql2, dbo2);
                     command2.Parameters.AddWithValue("@status", newstatus);
-                    command2.Parameters.AddWithValue("@data", year);
+                    command2.Parameters.AddWithValue("@data", dataWys);
                     command2.Parameters.AddWithValue("@id", r.Cells["wia_id"].Value);
                     command2.ExecuteNonQuery();
                     dbo2.Close();
@@ -398,12 +398,12 @@ namespace program
                 Message = "Test wiadomości SMS. Wezwania do zapłaty.",   // treść wiadomości
                 Phone = phone    // numery odbiorców
             };
-            if (Convert.ToInt16(_client.RetrieveLength(smsItem.Message.ToString())) > 3)
+            if (_client.RetrieveLength(smsItem.Message) > 3)
             {
-                MessageBox.Show("Uwaga długość wiadomości wygenerowałaby " + Convert.ToInt16(_client.RetrieveLength(smsItem.Message.ToString())) + " SMS,\r\n\r\n max długość może generować 3 sms proszę skrócić długość wiadomości i/lub pozbawiśc go polskich znaków\r\npolskie znaki generują dłuższe wiadomości\r\nwięcej info w zakładce Aktualności/Pakiety SMS lub na www.shop.example zakładka Pakiety SMS\r\n\r\n");
+                MessageBox.Show("Uwaga długość wiadomości wygenerowałaby " + _client.RetrieveLength(smsItem.Message) + " SMS,\r\n\r\n max długość może generować 3 sms proszę skrócić długość wiadomości i/lub pozbawiśc go polskich znaków\r\npolskie znaki generują dłuższe wiadomości\r\nwięcej info w zakładce Aktualności/Pakiety SMS lub na www.shop.example zakładka Pakiety SMS\r\n\r\n");
             }
 
-            if (credits < (Convert.ToInt16(_client.RetrieveLength(smsItem.Message.ToString()))))
+            if (credits < _client.RetrieveLength(smsItem.Message))
             {
                 MessageBox.Show("Stan konta za mały do wysłania SMS\r\nZapraszamy na www.shop.example menu Pakiety SMS\r\nlub tel.: 000 000 000", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }

@@ -292,11 +292,11 @@ namespace program
         private void checktest_CheckedChanged(object sender, EventArgs e)
         {
             // The Enabled check suppresses these messages while the checkbox is disabled.
-            if (checktest.Checked && checktest.Enabled==true)
+            if (checktest.Checked && checktest.Enabled)
             { 
-                MessageBox.Show("Poczta zostanie wysłana tylko do nadawcy na email: " + this.txtemail.Text.ToString());
+                MessageBox.Show("Poczta zostanie wysłana tylko do nadawcy na email: " + this.txtemail.Text);
             }
-            if (!checktest.Checked && checktest.Enabled == true)
+            if (!checktest.Checked && checktest.Enabled)
             {
                 MessageBox.Show(" Poczta zostanie wysłana tylko do wszystkich");            
             }
@@ -375,8 +375,7 @@ namespace program
                 using (SqlConnection cn = new SqlConnection(this.ZrobTestConnString()))
                 {
                     cn.Open();
-                    string ssql = zapytanie;
-                    using (SqlDataAdapter sda = new SqlDataAdapter(zapytanie.ToString(), cn) )
+                    using (SqlDataAdapter sda = new SqlDataAdapter(zapytanie, cn) )
                     {
                         DataTable dt = new DataTable();
                         // A timeout of 0 means the command waits with no limit.
@@ -410,7 +409,7 @@ namespace program
                         {
                         kolorowanieZlemeile(dgvWiadomosciSMS);
                         }
-                        lbIloscSMS.Text = dgvWiadomosciSMS.Rows.Count.ToString() ?? "";
+                        lbIloscSMS.Text = dgvWiadomosciSMS.Rows.Count.ToString();
                     }
                 }
             }
@@ -451,8 +450,7 @@ namespace program
                 using (SqlConnection cn = new SqlConnection(this.ZrobTestConnString()))
                 {
                     cn.Open();
-                    string ssql = zapytanie;
-                    using (SqlDataAdapter sda = new SqlDataAdapter(zapytanie.ToString(), cn) )
+                    using (SqlDataAdapter sda = new SqlDataAdapter(zapytanie, cn) )
                     {
                         DataTable dt = new DataTable();
                         sda.SelectCommand.CommandTimeout = 0;
@@ -481,7 +479,7 @@ namespace program
                         // argument.
                         if (WiadomosciFiltr == "nowe")
                         { kolorowanieZlemeile(dgvWiadomosci); }
-                        lbIloscEmail.Text = dgvWiadomosci.Rows.Count.ToString() ?? "";
+                        lbIloscEmail.Text = dgvWiadomosci.Rows.Count.ToString();
                     }
                 }
             }
@@ -547,8 +545,7 @@ namespace program
                 using (SqlConnection cn = new SqlConnection(this.ZrobTestConnString()))
                 {
                     cn.Open();
-                    string ssql = zapytanie;
-                    using (SqlDataAdapter sda = new SqlDataAdapter(zapytanie.ToString(), cn))
+                    using (SqlDataAdapter sda = new SqlDataAdapter(zapytanie, cn))
                     {
                         DataTable dt = new DataTable();
                         sda.SelectCommand.CommandTimeout = 0;

@@ -99,9 +99,8 @@ namespace program
 
               
 
-                var kom = sql;
                 using (polacz)
-                using (SqlDataAdapter da = new SqlDataAdapter(sql.ToString(), polacz))
+                using (SqlDataAdapter da = new SqlDataAdapter(sql, polacz))
                 {
                     DataTable tabela = new DataTable();
                     // A timeout of 0 makes the command wait without limit.
@@ -343,7 +342,7 @@ namespace program
             my.Parameters.AddWithValue("@dokumenty", tabelaDokumentow);
             my.Parameters.AddWithValue("@dozaplaty", suma);
             // A null setting is sent as an empty string.
-            my.Parameters.AddWithValue("@idWiadomosci", (object)Properties.Settings.Default.idWiadomosci ?? "");
+            my.Parameters.AddWithValue("@idWiadomosci", Properties.Settings.Default.idWiadomosci ?? "");
             using (polacz)
             {
                 polacz.Open();

@@ -25,7 +25,7 @@ namespace program
             ProcessInfo.FileName = Application.StartupPath + "\\edit.exe";
             // Each argument is quoted so a connection string with spaces stays one argument; the
             // editor gets connection, form name, id and "email", in that order.
-            String arg = "\"" + polacz.ToString() + "\"";
+            String arg = "\"" + polacz + "\"";
             arg += " \"NowaWiadomosc\"";
             arg += " \"" + id + "\"";
             arg += " \"email\"";
@@ -43,7 +43,7 @@ namespace program
                 SqlConnection conn = new SqlConnection(polacz);
                 conn.Open();
                 using (conn)
-                using (SqlDataAdapter adapter = new SqlDataAdapter(cmd.ToString(), conn))
+                using (SqlDataAdapter adapter = new SqlDataAdapter(cmd, conn))
                 {
                     DataTable dt = new DataTable();
                     // A timeout of 0 lets the query run without a limit.
@@ -186,7 +186,7 @@ namespace program
                 " VALUES (@id,@typ,'N',@data,null,0,@nazwa" +
                 ",@miasto,@ulica,@email,@tel,@temat ,@wiadomosc"
                   + ",'','','','','','',@idWiadomosci) ";
-                 tresc = webBrowser1.DocumentText.ToString();
+                 tresc = webBrowser1.DocumentText;
             }
             if (typ == "sms")
             {
@@ -195,7 +195,7 @@ namespace program
                      " VALUES (@id,@typ,'N',@data,null,0,@nazwa" +
                      ",@miasto,@ulica,@email,@tel,@temat ,@wiadomosc"
                       + ",'','','','','','',@idWiadomosci) ";
-                 tresc = this.textBox5.Text.ToString();
+                 tresc = this.textBox5.Text;
             }
 
             SqlCommand Zap = new SqlCommand(cmd, conProg);

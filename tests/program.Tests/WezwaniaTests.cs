@@ -5,7 +5,7 @@ using Xunit;
 
 namespace program.Tests
 {
-    /// <summary>Debtors, their documents and the reminders created from them (jobs 5, 6, 7).</summary>
+    /// <summary>Debtors, their documents and the reminders created from them.</summary>
     public class WezwaniaTests
     {
         static void Dwuklik(Program1 p, string symbol, string odpowiedz)

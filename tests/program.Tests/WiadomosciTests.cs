@@ -4,7 +4,7 @@ using Xunit;
 
 namespace program.Tests
 {
-    /// <summary>Message lists, templates and the collective message (jobs 9, 12, 15, 16).</summary>
+    /// <summary>Message lists, templates and the collective message.</summary>
     public class WiadomosciTests
     {
         static void Utworz(Program1 p, string przycisk, string symbole, string idWiadomosci)

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace program.Tests
 {
-    /// <summary>Sending e-mail by SMTP (aiosmtpd) and SMS through the gateway stand-in (jobs 8, 10, 11, 13, 14).</summary>
+    /// <summary>Sending e-mail by SMTP (aiosmtpd) and SMS through the gateway stand-in.</summary>
     public class WysylkaTests
     {
         static readonly string Poczta = Path.Combine(Program1.Katalog, ".run", "mail", "new");

@@ -9,7 +9,7 @@ namespace program.Tests
         [Fact]
         public void Start_pokazuje_zapisane_ustawienia_i_listy_z_bazy()
         {
-            using (var p = new Program1())
+            using (var p = new UruchomionyProgram())
             {
                 program.Properties.Settings.Default.user2 = "smtp.firma.example";
                 program.Properties.Settings.Default.password2 = "login";
@@ -20,7 +20,7 @@ namespace program.Tests
                 Assert.Equal("login", p.Pole<TextBox>("txtlogin").Text);
                 Assert.Equal("2525", p.Pole<TextBox>("txtport").Text);
                 Assert.Equal("Subiekt GT", p.Pole<ComboBox>("cbWspolpraca").Text);
-                Assert.Contains("ALFA", Program1.Kolumna(p.Pole<DataGridView>("dgvNaglowki"), "Symbol"));
+                Assert.Contains("ALFA", UruchomionyProgram.Kolumna(p.Pole<DataGridView>("dgvNaglowki"), "Symbol"));
                 Assert.Equal(" Automat", p.Pole<ComboBox>("cbSzablony").Text);
                 Assert.False(p.Pole<bool>("uruchamiam"));
             }
@@ -29,7 +29,7 @@ namespace program.Tests
         [Fact]
         public void Zapis_ustawien_konczy_program_a_nastepny_start_je_pokazuje()
         {
-            using (var p = new Program1().Start())
+            using (var p = new UruchomionyProgram().Start())
             {
                 p.Pole<TextBox>("txtserwer").Text = "smtp.nowy.example";
                 p.Pole<TextBox>("txthaslo").Text = "tajne";
@@ -40,7 +40,7 @@ namespace program.Tests
                 Assert.True(p.Zamkniecie);
             }
             program.Properties.Settings.Default.Reload();
-            using (var p = new Program1())
+            using (var p = new UruchomionyProgram())
             {
                 program.Properties.Settings.Default.Reload();
                 p.Start();
@@ -61,7 +61,7 @@ namespace program.Tests
         [Fact]
         public void Numer_licencji_tylko_z_cyfr()
         {
-            using (var p = new Program1().Start())
+            using (var p = new UruchomionyProgram().Start())
             {
                 p.Pole<TextBox>("licencja").Text = "12a";
                 p.Klik("btZapiszLic");
@@ -81,7 +81,7 @@ namespace program.Tests
         [Fact]
         public void Szerokosci_kolumn_zostaja_miedzy_uruchomieniami()
         {
-            using (var p = new Program1().Start())
+            using (var p = new UruchomionyProgram().Start())
             {
                 p.Pole<DataGridView>("dgvNaglowki").Columns["Symbol"].Width = 123;
                 p.Klik("btLista");
@@ -97,7 +97,7 @@ namespace program.Tests
         [Fact]
         public void Bez_bazy_okno_otwiera_sie_na_ustawieniach()
         {
-            using (var p = new Program1())
+            using (var p = new UruchomionyProgram())
             {
                 program.Properties.Settings.Default.server1 = "127.0.0.1,1";
                 p.Start();
@@ -109,7 +109,7 @@ namespace program.Tests
         [Fact]
         public void Test_polaczenia_z_dobrym_i_zlym_haslem()
         {
-            using (var p = new Program1().Start())
+            using (var p = new UruchomionyProgram().Start())
             {
                 p.Klik("txtPolacz");
                 Assert.Equal("Połączenie do serwera SQL zakończone sukcesem!", p.Komunikaty.Last());
@@ -122,7 +122,7 @@ namespace program.Tests
         [Fact]
         public void Lista_firm_WF_MAG()
         {
-            using (var p = new Program1().Start())
+            using (var p = new UruchomionyProgram().Start())
             {
                 program.Properties.Settings.Default.WfMagFirma = 2;
                 var firma = p.Pole<ComboBox>("cbFirmaWfmag");

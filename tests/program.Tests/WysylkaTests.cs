@@ -11,8 +11,8 @@ namespace program.Tests
     /// <summary>Sending e-mail by SMTP (aiosmtpd) and SMS through the gateway stand-in.</summary>
     public class WysylkaTests
     {
-        static readonly string Poczta = Path.Combine(Program1.Katalog, ".run", "mail", "new");
-        static readonly string Sms = Path.Combine(Program1.Katalog, ".run", "sms-outbox.jsonl");
+        static readonly string Poczta = Path.Combine(UruchomionyProgram.Katalog, ".run", "mail", "new");
+        static readonly string Sms = Path.Combine(UruchomionyProgram.Katalog, ".run", "sms-outbox.jsonl");
 
         static string[] NowaPoczta(Action akcja)
         {
@@ -39,7 +39,7 @@ namespace program.Tests
         [Fact]
         public void Wyslij_wszystkie_e_maile_dostarcza_wiadomosci_i_oznacza_wyslane()
         {
-            using (var p = new Program1().Start())
+            using (var p = new UruchomionyProgram().Start())
             {
                 p.Zaznacz("dgvNaglowki", r => "ALFA BETA LIPA".Contains(r.Cells["Symbol"].Value.ToString()));
                 p.Klik("button1");
@@ -56,25 +56,25 @@ namespace program.Tests
                 Assert.DoesNotContain("{", tresc);
                 Assert.Contains("Wysłano: 1 z 3", p.Komunikaty);
                 Assert.Contains("Wysłano: 2 z 3", p.Komunikaty);
-                var w = Program1.Tabela("select wia_nazwa, wia_status, wia_IloscProb, wia_dataWyslania from nex_email_wiadomosci order by wia_nazwa");
+                var w = UruchomionyProgram.Tabela("select wia_nazwa, wia_status, wia_IloscProb, wia_dataWyslania from nex_email_wiadomosci order by wia_nazwa");
                 Assert.Equal(new object[] { "W", 1, DateTime.Today }, w.Rows[0].ItemArray.Skip(1));
                 Assert.Equal(new object[] { "Beta S.A.", "N", 0, DBNull.Value }, w.Rows[1].ItemArray);
                 Assert.Equal("W", w.Rows[2]["wia_status"]);
-                Assert.Equal(new[] { "Beta S.A." }, Program1.Kolumna(p.Pole<DataGridView>("dgvWiadomosci"), "Nazwa"));
+                Assert.Equal(new[] { "Beta S.A." }, UruchomionyProgram.Kolumna(p.Pole<DataGridView>("dgvWiadomosci"), "Nazwa"));
             }
         }
 
         [Fact]
         public void Tryb_testowy_wysyla_tylko_do_nadawcy_a_zly_port_dolicza_probe()
         {
-            using (var p = new Program1().Start())
+            using (var p = new UruchomionyProgram().Start())
             {
                 p.Zaznacz("dgvNaglowki", r => r.Cells["Symbol"].Value.ToString() == "ALFA");
                 p.Klik("button1");
                 p.Pole<TextBox>("txtport").Text = "2526";
                 p.Klik("btWyslij");
                 Assert.StartsWith("Najczęstrzym błędem jest nr portu", p.Komunikaty.Last());
-                Assert.Equal(new object[] { "N", 1 }, Program1.Tabela("select wia_status, wia_IloscProb from nex_email_wiadomosci").Rows[0].ItemArray);
+                Assert.Equal(new object[] { "N", 1 }, UruchomionyProgram.Tabela("select wia_status, wia_IloscProb from nex_email_wiadomosci").Rows[0].ItemArray);
 
                 p.Pole<TextBox>("txtport").Text = "2525";
                 p.Pole<CheckBox>("checktest").Checked = true;
@@ -84,14 +84,14 @@ namespace program.Tests
                 Assert.Single(poczta);
                 Assert.DoesNotContain("biuro@alfa.example", poczta[0]);
                 Assert.Contains("Alfa Sp. z o.o.", Tresc(poczta[0]));
-                Assert.Equal(new object[] { "N", 1 }, Program1.Tabela("select wia_status, wia_IloscProb from nex_email_wiadomosci").Rows[0].ItemArray);
+                Assert.Equal(new object[] { "N", 1 }, UruchomionyProgram.Tabela("select wia_status, wia_IloscProb from nex_email_wiadomosci").Rows[0].ItemArray);
             }
         }
 
         [Fact]
         public void Wiadomosc_testowa_trafia_do_nadawcy()
         {
-            using (var p = new Program1().Start())
+            using (var p = new UruchomionyProgram().Start())
             {
                 var poczta = NowaPoczta(() => p.Klik("button4"));
                 Assert.Equal("Wysłano", p.Komunikaty.Last());
@@ -102,21 +102,21 @@ namespace program.Tests
         [Fact]
         public void Wyslij_wszystkie_SMS_wysyla_przez_bramke_i_oznacza_wyslane()
         {
-            using (var p = new Program1().Start())
+            using (var p = new UruchomionyProgram().Start())
             {
                 p.Zaznacz("dgvNaglowki", r => "ALFA GAMMA".Contains(r.Cells["Symbol"].Value.ToString()));
                 p.Klik("btUtworzSMSzaznaczone");
                 p.Pole<TextBox>("textTelSMS").Text = "48500000000";
                 p.Pole<CheckBox>("chTestSMS").Checked = true;
                 Assert.Contains("\"to\": \"48500000000\"", NoweSms(() => p.Klik("btWyslijSMS")).Single());
-                Assert.Equal(new object[] { "N", "N" }, Program1.Tabela("select wia_status from nex_email_wiadomosci").Rows.Cast<System.Data.DataRow>().Select(x => x[0]));
+                Assert.Equal(new object[] { "N", "N" }, UruchomionyProgram.Tabela("select wia_status from nex_email_wiadomosci").Rows.Cast<System.Data.DataRow>().Select(x => x[0]));
                 p.Pole<CheckBox>("chTestSMS").Checked = false;
                 var sms = NoweSms(() => p.Klik("btWyslijSMS"));
                 Assert.Single(sms);
                 Assert.Contains("\"to\": \"500100200\"", sms[0]);
                 Assert.Contains("\"message\": \"Alfa Sp. z o.o.: prosimy o zapłatę " + 1430.50m.ToString("n2") + " zł. Wezwanie nr ", sms[0]);
                 Assert.Contains("\"parts\": 2", sms[0]);
-                var w = Program1.Tabela("select wia_nazwa, wia_status, wia_tel from nex_email_wiadomosci order by wia_nazwa");
+                var w = UruchomionyProgram.Tabela("select wia_nazwa, wia_status, wia_tel from nex_email_wiadomosci order by wia_nazwa");
                 Assert.Equal(new object[] { "Alfa Sp. z o.o.", "W", "500100200" }, w.Rows[0].ItemArray);
                 Assert.Equal(new object[] { "Gamma Jan Kowalski", "N", "Brak lub zły tel." }, w.Rows[1].ItemArray);
                 Assert.Contains("Wysłano: 1 z 2", p.Komunikaty);
@@ -126,7 +126,7 @@ namespace program.Tests
         [Fact]
         public void Za_malo_punktow_zostawia_SMS_do_wyslania()
         {
-            using (var p = new Program1().Start())
+            using (var p = new UruchomionyProgram().Start())
             {
                 program.Properties.Settings.Default.loginSMS = "ubogi";
                 program.Properties.Settings.Default.hasloSMS = "ubogi123";
@@ -136,14 +136,14 @@ namespace program.Tests
                 Assert.Empty(sms);
                 Assert.StartsWith("Uwaga niski stan SMS!!!\r\nPozostało : 1 Pojedynczych SMS", p.Komunikaty[0]);
                 Assert.StartsWith("Stan konta za mały do wysłania SMS", p.Komunikaty[1]);
-                Assert.Equal(new object[] { "N", 0 }, Program1.Tabela("select wia_status, wia_IloscProb from nex_email_wiadomosci").Rows[0].ItemArray);
+                Assert.Equal(new object[] { "N", 0 }, UruchomionyProgram.Tabela("select wia_status, wia_IloscProb from nex_email_wiadomosci").Rows[0].ItemArray);
             }
         }
 
         [Fact]
         public void Test_SMS_i_stan_konta_z_dobrym_i_zlym_haslem()
         {
-            using (var p = new Program1().Start())
+            using (var p = new UruchomionyProgram().Start())
             {
                 var sms = NoweSms(() => p.Klik("btTestSMS"));
                 Assert.Equal("Wiadomość wysłana", p.Komunikaty.Single());

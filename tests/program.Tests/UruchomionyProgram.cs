@@ -16,7 +16,7 @@ namespace program.Tests
     /// records the text of each modal window (MessageBox or dialog) and answers it (Odpowiedzi, by the
     /// form's type name) or closes it, so a run never blocks.
     /// </summary>
-    public sealed class Program1 : IDisposable
+    public sealed class UruchomionyProgram : IDisposable
     {
         public const string Polaczenie = "Persist Security Info=True;User ID=sa;Password=haslo;Data Source=127.0.0.1;Initial Catalog=ksiegowosc;Connect Timeout=22";
         public static readonly string Katalog = Korzen();
@@ -27,7 +27,7 @@ namespace program.Tests
         readonly Timer zegar = new Timer { Interval = 30 };
         readonly HashSet<Form> widziane = new HashSet<Form>();
 
-        public Program1()
+        public UruchomionyProgram()
         {
             var u = program.Properties.Settings.Default;
             u.server1 = "127.0.0.1"; u.baza = "ksiegowosc"; u.User = "sa"; u.Password = "haslo"; u.Autoryzacja = false;
@@ -43,7 +43,7 @@ namespace program.Tests
         }
 
         /// <summary>Opens Form1 as Program.Main does; Application.Exit from the program is recorded in Zamkniecie.</summary>
-        public Program1 Start()
+        public UruchomionyProgram Start()
         {
             Okno = new Form1();
             Okno.FormClosing += (s, e) => { if (e.CloseReason == CloseReason.ApplicationExitCall) { Zamkniecie = true; e.Cancel = true; } };
